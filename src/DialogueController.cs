@@ -136,6 +136,18 @@ public partial class DialogueController : MonoBehaviour
 		isTyping = string.Compare(txtDialogue.text, entries[entryIndex].dialogueText) < 0;
 		TypeDialogue();
 	}
+
+	/// <summary>
+	/// While the line is typing, adds its next character once letterPause seconds have passed
+	/// since the last one.
+	/// </summary>
+	void TypeDialogue ()
+	{
+		if (isTyping && charIndex < charArray.Length && Time.time - lastType >= entries[entryIndex].letterPause) {
+			txtDialogue.text += charArray[charIndex++];
+			lastType = Time.time;
+		}
+	}
 	
 	/// <summary>
 	/// First tap during typing completes the line; the next tap advances. On the last entry it runs

@@ -1,0 +1,32 @@
+using UnityEngine;
+
+[System.Serializable]
+public class BattleController : MonoBehaviour
+{
+	public static BattleController Manager;
+	
+	/// <summary>
+	/// The move now playing; the battle's flow sets it.
+	/// </summary>
+	public ActionStates Action;
+	
+	void Awake()
+	{
+		Manager = this;
+	}
+	
+	/// <summary>
+	/// The side whose move it is hits the other fighter: its Attack less the other's Defense, at
+	/// least 1 point, and health never drops below 0. None and Skip hit nobody.
+	/// </summary>
+	public void ApplyDamage()
+	{
+		string move = Action.ToString();
+		if (!move.StartsWith("P1") && !move.StartsWith("P2")) return;
+		
+		CharacterSheet attacker = move.StartsWith("P1") ? Game.Manager.P1 : Game.Manager.P2;
+		CharacterSheet target = move.StartsWith("P1") ? Game.Manager.P2 : Game.Manager.P1;
+		int damage = System.Math.Max(1, (int)(attacker.Attack - target.Defense));
+		target.Health = System.Math.Max(0, target.Health - damage);
+	}
+}
