@@ -102,6 +102,8 @@ public static class ExampleScene
 			Add<Billboard>(new GameObject("Sprite"));
 			hitter = new GameObject("Hitter");
 		});
+		// The engine draws the first frame before anything can be typed.
+		Scene.Frame(FrameTime);
 		shownHealth = new[] { -1, -1 };
 		ShowHealth();
 	}

@@ -224,10 +224,17 @@ namespace UnityEngine
 			return gameObject.GetComponent(type);
 		}
 
+		/// <summary>
+		/// The nearest method of that name, private ones of base classes too.
+		/// </summary>
 		internal MethodInfo Method(string methodName)
 		{
-			return GetType().GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance)
-				.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length < 2);
+			for (Type type = GetType(); type != null; type = type.BaseType) {
+				MethodInfo method = type.GetMethods(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.DeclaredOnly)
+					.FirstOrDefault(m => m.Name == methodName && m.GetParameters().Length < 2);
+				if (method != null) return method;
+			}
+			return null;
 		}
 
 		/// <summary>
