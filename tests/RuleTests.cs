@@ -81,6 +81,19 @@ public class RuleTests : SceneTest
 	}
 
 	[Fact]
+	public void ForFighterZeroTheOfferHidesOnlyOnceMoreThanEightAreUnlocked()
+	{
+		Build();
+		GameObject offer = Get<DisableIfUnlocked>("UnlockOffer").target;
+		Read("frames 1");
+		Assert.True(offer.active);
+		foreach (CharacterSheet fighter in Character.Manager.Characters)
+			fighter.Unlocked = true;
+		Read("frames 1");
+		Assert.False(offer.active);
+	}
+
+	[Fact]
 	public void CoinPacksBuyNothingOfflineAndUsePromotionsForPacksOneToFour()
 	{
 		Build();

@@ -94,11 +94,6 @@ namespace UnityEngine
 		{
 			return (Object)MemberwiseClone();
 		}
-
-		public override string ToString()
-		{
-			return name;
-		}
 	}
 
 	public class GameObject : Object
