@@ -38,9 +38,10 @@ public static class ExampleScene
 			Root = new GameObject("HeroTime");
 			Localization localization = Add<Localization>(Root);
 			if (language != null) localization.Load(language);
-			foreach (string key in new[] { "Font", "DlgFont" })
-				if (localization.Get(key) != key)
-					Resources.Items["Fonts/" + localization.Get(key)] = new GameObject(localization.Get(key)).AddComponent(typeof(UIFont)).gameObject;
+			foreach (string key in new[] { "Font", "DlgFont" }) {
+				string font = localization.Get(key);
+				if (font != key) Resources.Items["Fonts/" + font] = new GameObject(font).AddComponent(typeof(UIFont)).gameObject;
+			}
 			Character roster = Add<Character>(Root);
 			roster.Characters = new CharacterSheet[names.Length];
 			for (int i = 0; i < names.Length; i++) {

@@ -22,10 +22,11 @@ public class BattleController : MonoBehaviour
 	public void ApplyDamage()
 	{
 		string move = Action.ToString();
-		if (!move.StartsWith("P1") && !move.StartsWith("P2")) return;
+		bool p1Moves = move.StartsWith("P1");
+		if (!p1Moves && !move.StartsWith("P2")) return;
 		
-		CharacterSheet attacker = move.StartsWith("P1") ? Game.Manager.P1 : Game.Manager.P2;
-		CharacterSheet target = move.StartsWith("P1") ? Game.Manager.P2 : Game.Manager.P1;
+		CharacterSheet attacker = p1Moves ? Game.Manager.P1 : Game.Manager.P2;
+		CharacterSheet target = p1Moves ? Game.Manager.P2 : Game.Manager.P1;
 		int damage = System.Math.Max(1, (int)(attacker.Attack - target.Defense));
 		target.Health = System.Math.Max(0, target.Health - damage);
 	}
