@@ -46,6 +46,7 @@ public class CharacterSelectController : MonoBehaviour
 	
 	public string LevelPrefix = "Level";
 	public string HealthPrefix = "Health";
+	private string levelKey, healthKey;
 	
 	public CharacterSelectController ()
 	{
@@ -96,13 +97,14 @@ public class CharacterSelectController : MonoBehaviour
 			P2Name.font = font.GetComponent(typeof(UIFont)) as UIFont;
 		}
 		
-		// The prefixes start as keys and are overwritten with their translations, so a second
-		// localize pass looks up the translated text, which normally misses and leaves it as is.
-		string str = loc.Get(HealthPrefix);
-		if (str != HealthPrefix) HealthPrefix = str;
+		// The prefixes start as keys and are overwritten with their translations; each pass looks
+		// them up by the keys they first held.
+		if (healthKey == null) { healthKey = HealthPrefix; levelKey = LevelPrefix; }
+		string str = loc.Get(healthKey);
+		if (str != healthKey) HealthPrefix = str;
 		
-		str = loc.Get(LevelPrefix);
-		if (str != LevelPrefix) LevelPrefix = str;
+		str = loc.Get(levelKey);
+		if (str != levelKey) LevelPrefix = str;
 	}
 	
 	public void Update ()

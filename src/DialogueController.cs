@@ -47,6 +47,7 @@ public partial class DialogueController : MonoBehaviour
 	private float lastType;
 	private char[] charArray;
 	private int charIndex;
+	private List<string> nameKeys;
 	
 	public DialogueController ()
 	{
@@ -92,10 +93,11 @@ public partial class DialogueController : MonoBehaviour
 			txtDialogue.font = font.GetComponent(typeof(UIFont)) as UIFont;
 		}
 		
-		// Texts
+		// Texts; the names are looked up by the keys they first held.
+		if (nameKeys == null) nameKeys = entries.ConvertAll(e => e.avatarName);
 		for (int i = 0; i < entries.Count; i++) {
-			string str = loc.Get(entries[i].avatarName);
-			if (str != entries[i].avatarName) entries[i].avatarName = str;
+			string str = loc.Get(nameKeys[i]);
+			if (str != nameKeys[i]) entries[i].avatarName = str;
 			
 			// Dialogue text keys are key + "Dialogue" + entry index, e.g. "Intro" gives
 			// "IntroDialogue0", "IntroDialogue1".
@@ -157,7 +159,7 @@ public partial class DialogueController : MonoBehaviour
 	{
 		if (isTyping) txtDialogue.text = entries[entryIndex].dialogueText;
 			
-		if (entryIndex >= entries.Count - 1) OnSkip();
+		if (entryIndex >= entries.Count - 1) { if (!isTyping) OnSkip(); }
 		else {
 			if (!isTyping) {
 				entryIndex = Mathf.Clamp(entryIndex + 1, 0, entries.Count - 1);

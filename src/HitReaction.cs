@@ -94,7 +94,6 @@ public class HitReaction : MonoBehaviour
 				animator.PlayGroup(AnimGroup.Flinch2);
 				if (mediumHit)Audio.PlaySound(mediumHit,false);
 			}
-			BattleController.Manager.ApplyDamage();
 		}
 		else if (col.gameObject.tag == (hitTag + "Strong") && !isHit) {
 			isHit = true;
@@ -111,7 +110,6 @@ public class HitReaction : MonoBehaviour
 				animator.PlayGroup(AnimGroup.Flinch3);
 				if (strongHit)Audio.PlaySound(strongHit,false);
 			}
-			BattleController.Manager.ApplyDamage();
 		}
 		else if (col.gameObject.tag == (hitTag + "Low") && !isHit) {
 			isHit = true;
@@ -128,7 +126,6 @@ public class HitReaction : MonoBehaviour
 				animator.PlayGroup(AnimGroup.FallFlinch);
 				if (lowHit)Audio.PlaySound(lowHit,false);
 			}
-			BattleController.Manager.ApplyDamage();
 		}
 	}
 	

@@ -101,7 +101,7 @@ public class JobTests : SceneTest
 		Build();
 		Read("hit P1Body P2Medium");
 
-		Assert.Equal(100 - 2 * 8, Game.Manager.P1.Health);
+		Assert.Equal(100 - 8, Game.Manager.P1.Health);
 		Assert.True(Get<Animation>("P1").IsPlaying("Flinch2"));
 		Assert.Equal(new Vector3(-2, 1, 0).ToString(), GameObject.Find("hitFX(Clone)").transform.position.ToString());
 		Assert.Equal("mediumHit", LastSound());

@@ -121,10 +121,12 @@ public class RuleTests : SceneTest
 		Assert.NotNull(GameObject.Find("blockFX(Clone)"));
 		Assert.Null(GameObject.Find("hitFX(Clone)"));
 		Assert.Equal("blockHit", LastSound());
-		Assert.Equal(100 - 2 * 8, Game.Manager.P1.Health);
+		Assert.Equal(100 - 8, Game.Manager.P1.Health);
+		Read("frames 20", "hit P1Body P2Strong");
+		Assert.Equal(100 - 8, Game.Manager.P1.Health);
 
 		Read("frames 20", "P1 PlayGroup 2", "hit P1Body P2Strong");
-		Assert.Equal(100 - 2 * 8, Game.Manager.P1.Health);
+		Assert.Equal(100 - 8, Game.Manager.P1.Health);
 		Assert.True(Get<Animation>("P1").IsPlaying("Attack1"));
 	}
 
@@ -137,7 +139,7 @@ public class RuleTests : SceneTest
 		Assert.True(Get<Animation>("P2").IsPlaying("Flinch1"));
 
 		Read("frames 20", "hit P2Body P1Low");
-		Assert.Equal(100 - 8 - 2 * 8, Game.Manager.P2.Health);
+		Assert.Equal(100 - 8 - 8, Game.Manager.P2.Health);
 		Assert.True(Get<Animation>("P2").IsPlaying("FallFlinch"));
 	}
 
