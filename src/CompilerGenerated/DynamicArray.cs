@@ -21,13 +21,13 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// arg0 must really be an int[], or the cast throws InvalidCastException before the
-				/// serializer runs. A null list passes through as null. The buffer and Int32 go on
+				/// array must really be an int[], or the cast throws InvalidCastException before the
+				/// serializer runs. A null list passes through as null. The bytes and index go on
 				/// unchanged.
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1, System.Int32 arg2)
+				public void Invoke(IList array, byte[] bytes, int index)
 				{
-			WrappedIntArraySerializer((int[]) arg0, arg1, arg2);
+			WrappedIntArraySerializer((int[]) array, bytes, index);
 		}
 		
 		/// <summary>
@@ -51,11 +51,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// Throws InvalidCastException unless arg0 is a float[].
+				/// Throws InvalidCastException unless array is a float[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1, System.Int32 arg2)
+				public void Invoke(IList array, byte[] bytes, int index)
 				{
-			WrappedFloatArraySerializer((float[]) arg0, arg1, arg2);
+			WrappedFloatArraySerializer((float[]) array, bytes, index);
 		}
 		
 		public static ArrayWriteDelegate Adapt(FloatArraySerializer from)
@@ -76,11 +76,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// Throws InvalidCastException unless arg0 is a Vector2[].
+				/// Throws InvalidCastException unless array is a Vector2[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1, System.Int32 arg2)
+				public void Invoke(IList array, byte[] bytes, int index)
 				{
-			WrappedVector2ArraySerializer((Vector2[]) arg0, arg1, arg2);
+			WrappedVector2ArraySerializer((Vector2[]) array, bytes, index);
 		}
 		
 		public static ArrayWriteDelegate Adapt(Vector2ArraySerializer from)
@@ -101,11 +101,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// Throws InvalidCastException unless arg0 is a Vector3[].
+				/// Throws InvalidCastException unless array is a Vector3[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1, System.Int32 arg2)
+				public void Invoke(IList array, byte[] bytes, int index)
 				{
-			WrappedVector3ArraySerializer((Vector3[]) arg0, arg1, arg2);
+			WrappedVector3ArraySerializer((Vector3[]) array, bytes, index);
 		}
 		
 		public static ArrayWriteDelegate Adapt(Vector3ArraySerializer from)
@@ -126,11 +126,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// Throws InvalidCastException unless arg0 is a Quaternion[].
+				/// Throws InvalidCastException unless array is a Quaternion[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1, System.Int32 arg2)
+				public void Invoke(IList array, byte[] bytes, int index)
 				{
-			WrappedQuaternionArraySerializer((Quaternion[]) arg0, arg1, arg2);
+			WrappedQuaternionArraySerializer((Quaternion[]) array, bytes, index);
 		}
 		
 		public static ArrayWriteDelegate Adapt(QuaternionArraySerializer from)
@@ -151,11 +151,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// Throws InvalidCastException unless arg0 is a Color[].
+				/// Throws InvalidCastException unless array is a Color[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1, System.Int32 arg2)
+				public void Invoke(IList array, byte[] bytes, int index)
 				{
-			WrappedColorArraySerializer((Color[]) arg0, arg1, arg2);
+			WrappedColorArraySerializer((Color[]) array, bytes, index);
 		}
 		
 		public static ArrayWriteDelegate Adapt(ColorArraySerializer from)
@@ -165,8 +165,8 @@ namespace CompilerGenerated
 	}
 
 	/// <summary>
-	/// List counterpart of the array adapters. ListWriteDelegate carries no Int32, so only the list
-	/// and buffer are passed on.
+	/// List counterpart of the array adapters. ListWriteDelegate carries no index, so only the list
+	/// and bytes are passed on.
 	/// </summary>
 	[Serializable]
 	sealed class IntListAdapter 
@@ -180,12 +180,12 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// arg0 must be a List&lt;int&gt;. An int[] holding the same numbers fails the
+				/// list must be a List&lt;int&gt;. An int[] holding the same numbers fails the
 				/// cast.
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1)
+				public void Invoke(IList list, byte[] bytes)
 				{
-			WrappedIntListSerializer((List<int>) arg0, arg1);
+			WrappedIntListSerializer((List<int>) list, bytes);
 		}
 		
 		public static ListWriteDelegate Adapt(IntListSerializer from)
@@ -206,11 +206,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// arg0 must be a List&lt;float&gt;, not a float[].
+				/// list must be a List&lt;float&gt;, not a float[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1)
+				public void Invoke(IList list, byte[] bytes)
 				{
-			WrappedFloatListSerializer((List<float>) arg0, arg1);
+			WrappedFloatListSerializer((List<float>) list, bytes);
 		}
 		
 		public static ListWriteDelegate Adapt(FloatListSerializer from)
@@ -231,11 +231,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// arg0 must be a List&lt;Vector2&gt;, not a Vector2[].
+				/// list must be a List&lt;Vector2&gt;, not a Vector2[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1)
+				public void Invoke(IList list, byte[] bytes)
 				{
-			WrappedVector2ListSerializer((List<Vector2>) arg0, arg1);
+			WrappedVector2ListSerializer((List<Vector2>) list, bytes);
 		}
 		
 		public static ListWriteDelegate Adapt(Vector2ListSerializer from)
@@ -256,11 +256,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// arg0 must be a List&lt;Vector3&gt;, not a Vector3[].
+				/// list must be a List&lt;Vector3&gt;, not a Vector3[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1)
+				public void Invoke(IList list, byte[] bytes)
 				{
-			WrappedVector3ListSerializer((List<Vector3>) arg0, arg1);
+			WrappedVector3ListSerializer((List<Vector3>) list, bytes);
 		}
 		
 		public static ListWriteDelegate Adapt(Vector3ListSerializer from)
@@ -281,11 +281,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// arg0 must be a List&lt;Quaternion&gt;, not a Quaternion[].
+				/// list must be a List&lt;Quaternion&gt;, not a Quaternion[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1)
+				public void Invoke(IList list, byte[] bytes)
 				{
-			WrappedQuaternionListSerializer((List<Quaternion>) arg0, arg1);
+			WrappedQuaternionListSerializer((List<Quaternion>) list, bytes);
 		}
 		
 		public static ListWriteDelegate Adapt(QuaternionListSerializer from)
@@ -306,11 +306,11 @@ namespace CompilerGenerated
 		}
 		
 				/// <summary>
-				/// arg0 must be a List&lt;Color&gt;, not a Color[].
+				/// list must be a List&lt;Color&gt;, not a Color[].
 				/// </summary>
-				public void Invoke(System.Collections.IList arg0, System.Byte[] arg1)
+				public void Invoke(IList list, byte[] bytes)
 				{
-			WrappedColorListSerializer((List<Color>) arg0, arg1);
+			WrappedColorListSerializer((List<Color>) list, bytes);
 		}
 		
 		public static ListWriteDelegate Adapt(ColorListSerializer from)
