@@ -30,7 +30,7 @@ public class GroundController : MonoBehaviour
 				isHit = false;
 				hitCounter = 0;
 			}
-			else hitCounter += 1 * Time.deltaTime;
+			else hitCounter += Time.deltaTime;
 		}
 	}
 

@@ -25,7 +25,7 @@ public class HitEffect : MonoBehaviour
 			hitCounter = 0;
 		}
 		else
-			hitCounter += 1 * Time.deltaTime;
+			hitCounter += Time.deltaTime;
 	}
 	
 	void OnCollisionEnter(Collision collision)

@@ -37,7 +37,7 @@ public class HitReaction : MonoBehaviour
 				isHit = false;
 				hitCounter = 0;
 			}
-			else hitCounter += 1 * Time.deltaTime;
+			else hitCounter += Time.deltaTime;
 		}
 	}
 	
