@@ -191,8 +191,7 @@ public class CharacterSelectController : MonoBehaviour
 		UpdatePanel();
 		
 		// play callout sound
-		AudioClip callout = null;
-		callout = Resources.Load("Audio/Callouts/" + Game.Manager.P1.Name) as AudioClip;
+		AudioClip callout = Resources.Load("Audio/Callouts/" + Game.Manager.P1.Name) as AudioClip;
 		
 		if (callout) Audio.PlaySound(callout, false); // play just one
 
@@ -213,7 +212,7 @@ public class CharacterSelectController : MonoBehaviour
 	/// </summary>
 	public void OnEnemySelect (string sVal)
 	{
-		string[] tVals = sVal.Split(","[0]);
+		string[] tVals = sVal.Split(',');
 		int iVal = int.Parse(tVals[5]);
 		int lvlVal = int.Parse(tVals[0]);
 		

@@ -24,7 +24,7 @@ public class CoinsController : MonoBehaviour
 	public void Update ()
 	{
 		// Rewritten every frame so purchases elsewhere show up without notification.
-		Coins.text = Game.Coins + string.Empty;
+		Coins.text = Game.Coins.ToString();
 	}
 	
 	public void OnFadeTo ()
@@ -46,8 +46,7 @@ public class CoinsController : MonoBehaviour
 		
 		// The cargo lookup is skipped in the editor, so promotions are never used there.
 		if (!Application.isEditor) {
-			Hashtable conf = new Hashtable();
-			conf = Muneris.Muneris.GetCargo();
+			Hashtable conf = Muneris.Muneris.GetCargo();
 			// Promotion is on only when the cargo value reads exactly "1".
 			if(conf != null && conf.ContainsKey("HasPromotion") && conf["HasPromotion"].ToString() == "1")  isPromoEnabled = true;			
 		}

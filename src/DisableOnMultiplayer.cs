@@ -8,7 +8,7 @@ public class DisableOnMultiplayer : MonoBehaviour
 	
 	void Start()
 	{
-		col = ((BoxCollider)(this.gameObject.GetComponent(typeof(BoxCollider))));
+		col = (BoxCollider)GetComponent(typeof(BoxCollider));
 		// The collider is turned off once at start, so a mode change later has no effect.
 		if( Game.Mode == GameModes.Multiplayer )
 			col.enabled = false;
