@@ -7,7 +7,7 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of the game's scripts, as ../shared/JOBS.md lists them.
+/// One test for each thing the game's scripts do, played through the example's scene.
 /// </summary>
 public class JobTests : SceneTest
 {
